@@ -1,0 +1,215 @@
+using id.go.torlator.sibaja.Controllers;
+using id.go.torlator.sibaja.Helper;
+using id.go.torlator.sibaja.Helper.UI.RJControls;
+using Syncfusion.Grouping;
+using Syncfusion.Windows.Forms.Grid.Grouping;
+using System;
+using System.Diagnostics;
+using System.Text;
+using System.Windows.Forms;
+
+namespace id.go.torlator.sibaja.Views.Dinas
+{
+    public sealed partial class DataProsesPp : Form
+    {
+        private int? _idData;
+
+        private int? _idUsulan;
+
+        private readonly UsulanController _controller = new UsulanController();
+
+        public DataProsesPp()
+        {
+            InitializeComponent();
+            BackColor = Globals.PrimaryBgColor;
+        }
+
+        private void InitData()
+        {
+            _controller.GetDataProses(DataGGC, this);
+        }
+
+        private void DataPegawaiAdmin_Load(object sender, EventArgs e)
+        {
+            Dock = DockStyle.Fill;
+            InitData();
+        }
+
+        private void DataPegawaiAdmin_Shown(object sender, EventArgs e)
+        {
+            ((MainForm)MdiParent).ShowPanel = false;
+            ((MainForm)MdiParent).RemoveChildBorder();
+        }
+
+        private void DataPegawaiAdmin_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            ((MainForm)MdiParent).ShowPanel = true;
+        }
+
+        private void ButtonTambah_Click(object sender, EventArgs e)
+        {
+            if (!_idData.HasValue)
+            {
+                return;
+            }
+
+            var progP = new ProsesPp
+            {
+                IdDisposisi = _idData.Value,
+                IdUsulan = _idUsulan.Value,
+                IdPembuat = DataGridHelper.GetCellValue<int>(DataGGC, "pembuat_id"),
+                TanggalMasuk = DataGridHelper.GetCellValue<string>(DataGGC, "Tanggal Masuk"),
+                Pembuat = DataGridHelper.GetCellValue<string>(DataGGC, "Pembuat"),
+                Jabatan = DataGridHelper.GetCellValue<string>(DataGGC, "Jabatan"),
+                Perihal = DataGridHelper.GetCellValue<string>(DataGGC, "Perihal Usulan"),
+                TanggalUsulan = DataGridHelper.GetCellValue<string>(DataGGC, "Tanggal Usulan"),
+                KetUsulan = DataGridHelper.GetCellValue<string>(DataGGC, "Ket. Usulan"),
+                KetDisposisi = DataGridHelper.GetCellValue<string>(DataGGC, "Pesan Disposisi"),
+            };
+
+            // ShowDialog blocks until the dialog closes. The list is reloaded only when the dialog
+            // reports a save.
+            progP.ShowDialog();
+
+            if (!progP.IsDataSaved)
+            {
+                return;
+            }
+
+            _controller.GetDataProses(DataGGC, this);
+            // Cleared after the reload so the processed row's id is not reused without a new
+            // selection.
+            _idData = null;
+        }
+
+        private void ButtonRefresh_Click(object sender, EventArgs e)
+        {
+            // Cleared first so a row that disappears on reload cannot still be processed.
+            _idData = null;
+            _controller.GetDataProses(DataGGC, this);
+        }
+
+        private void ButtonMenu_Click(object sender, EventArgs e)
+        {
+            cmsMenu.Show(this, ButtonMenu.Left, ButtonMenu.Top + ButtonMenu.Height);
+        }
+
+        private void ButtonClose_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void TsmExportXls_Click(object sender, EventArgs e)
+        {
+            if (!DataGGC.Visible)
+            {
+                return;
+            }
+
+            var saveXlsLocation = DataGridHelper.ExportDataGridToXls(DataGGC, Text);
+
+            // An empty path leaves nothing to open, so the file is only launched when one was
+            // returned.
+            if (string.IsNullOrEmpty(saveXlsLocation))
+            {
+                return;
+            }
+
+            Process.Start(saveXlsLocation);
+        }
+
+        private void TsmExportPdf_Click(object sender, EventArgs e)
+        {
+            if (!DataGGC.Visible)
+            {
+                return;
+            }
+
+            var saveXlsLocation = DataGridHelper.ExportDataGridToPdf(DataGGC, Text);
+
+            if (string.IsNullOrEmpty(saveXlsLocation))
+            {
+                return;
+            }
+
+            Process.Start(saveXlsLocation);
+        }
+
+        private void DataGGC_TableControlCurrentCellActivating(object sender, GridTableControlCurrentCellActivatingEventArgs e)
+        {
+            e.Inner.ColIndex = 0;
+        }
+
+        private void DataGGC_SelectedRecordsChanged(object sender, SelectedRecordsChangedEventArgs e)
+        {
+            // The grid starts hidden, so selection, search and export do nothing until it is made
+            // visible.
+            if (!DataGGC.Visible)
+            {
+                return;
+            }
+
+            // Both ids are set together here. The process button checks only _idData but reads
+            // _idUsulan.Value, so the two must stay paired.
+            _idData = DataGridHelper.GetCellValue<int>(DataGGC, "disposisi_id");
+            _idUsulan = DataGridHelper.GetCellValue<int>(DataGGC, "usulan_id");
+        }
+
+        private void DataGGC_TableControlCellDoubleClick(object sender, GridTableControlCellClickEventArgs e)
+        {
+            if (!_idData.HasValue)
+            {
+                return;
+            }
+
+            if (e.Inner.MouseEventArgs.Button == MouseButtons.Left)
+            {
+                // Double-click goes through the button's handler, so both paths share the same
+                // checks.
+                ButtonTambah.PerformClick();
+            }
+        }
+
+        private void TextCari__TextChanged(object sender, EventArgs e)
+        {
+            if (!DataGGC.Visible)
+            {
+                return;
+            }
+
+            // The same trimmed text is searched in all three columns. An empty box gives LIKE
+            // '%%', which matches every row.
+            _controller.BindData.Filter = "([Perihal Usulan]) LIKE '%" + EscapeFilterValue(TextCari.Texts.Trim()) + "%'" +
+                " OR [Pembuat] LIKE '%" + EscapeFilterValue(TextCari.Texts.Trim()) + "%'" +
+                " OR [Jabatan] LIKE '%" + EscapeFilterValue(TextCari.Texts.Trim()) + "%'";
+        }
+
+        /// <summary>
+        /// Wildcard characters *, % and brackets are wrapped in brackets so they match literally. A
+        /// single quote is doubled so it cannot end the quoted filter string. For example, 50%
+        /// becomes 50[%] and O'Neil becomes O''Neil.
+        /// </summary>
+        private static string EscapeFilterValue(string value)
+        {
+            var sb = new StringBuilder();
+
+            foreach (var c in value)
+            {
+                if (c == '*' || c == '%' || c == '[' || c == ']')
+                {
+                    sb.Append('[').Append(c).Append(']');
+                }
+                else if (c == '\'')
+                {
+                    sb.Append("''");
+                }
+                else
+                {
+                    sb.Append(c);
+                }
+            }
+
+            return sb.ToString();
+        }
+    }
+}
