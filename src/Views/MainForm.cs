@@ -271,7 +271,7 @@ namespace id.go.torlator.sibaja.Views {
         private void SButtonInspProses_Click(object sender, EventArgs e) {
             CloseChildForms();
 
-            var form = new Dinas.DataProses {
+            var form = new Dinas.DataProsesPp {
                 MdiParent = this
             };
             form.Show();

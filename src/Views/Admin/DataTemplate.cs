@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace id.go.torlator.sibaja.Views.Admin
+{
+    public sealed class DataTemplate : Form
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace id.go.torlator.sibaja.Views.Dinas
+{
+    public sealed class DataUsulan : Form
+    {
+    }
+}
