@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using id.go.torlator.sibaja.Helper;
 using id.go.torlator.sibaja.Helper.UI.RJControls;
 using id.go.torlator.sibaja.Views;
+using id.go.torlator.sibaja.Views.Dinas;
 using Syncfusion.Windows.Forms.Tools;
 using Xunit;
 
@@ -43,6 +44,21 @@ namespace Sibaja.Tests
                 Assert.True(Ui.Find<ToolStripTabItem>(main, "RtsDinas").Visible);
                 Assert.False(Ui.Find<ToolStripTabItem>(main, "RtsAdmin").Visible);
                 Assert.False(Ui.Find<ToolStripButton>(main, "SButtonUsulan").Enabled);
+            });
+        }
+
+        [Fact]
+        public void ProcessButtonOpensBorderlessListOverThePanel()
+        {
+            Ui.Run(async () =>
+            {
+                var main = await Ui.LoginAs("inspektorat");
+                await Ui.Until(() => Globals.AppUserGrup == "1");
+                Ui.Find<RibbonControlAdv>(main, "RibbonMain").SelectedTab = Ui.Find<ToolStripTabItem>(main, "RtsDinas");
+                Ui.Find<ToolStripButton>(main, "SButtonInspProses").PerformClick();
+                // Shown hides the clock panel after RemoveChildBorder went through the user32 stand-in.
+                await Ui.Until(() => !Ui.Find<Panel>(main, "PanelMain").Visible);
+                Assert.Single(main.MdiChildren.OfType<DataProsesPp>());
             });
         }
 
