@@ -57,8 +57,9 @@ namespace id.go.torlator.sibaja.Controllers
                     {
                         conn.Open();
 
-                        cmd.Parameters.AddWithValue("@p_jenis_data", value1);
-                        cmd.Parameters.AddWithValue("@p_data_id", value2);
+                        cmd.Parameters.AddWithValue("@p_jenis", value1);
+                        cmd.Parameters.AddWithValue("@p_parm1", value2);
+                        cmd.Parameters.AddWithValue("@p_parm2", "");
 
                         using (var reader = await cmd.ExecuteReaderAsync())
                         {
