@@ -85,7 +85,7 @@ namespace id.go.torlator.sibaja.Controllers
         /// showing an error box. Parameters are matched by name, so their order here does not
         /// matter.
         /// </summary>
-        public async Task<bool> SimpanDataRup(string noRup, string nama, int sumberDana, int jenisId, int metodeId, int volume, float pagu, string uraian, Form form)
+        public async Task<bool> SimpanDataRup(string noRup, string nama, int sumberDana, int jenisId, int metodeId, int volume, double pagu, string uraian, Form form)
         {
             using (new WaitCursor(form, false))
             {

@@ -1,8 +1,7 @@
-using System.Windows.Forms;
-
 namespace id.go.torlator.sibaja.Views.Admin
 {
-    public sealed class DataRup : Form
+    /// <summary>The administrator's RUP list: the same screen, sp_list_rup gives it every OPD's packages.</summary>
+    public sealed class DataRup : Dinas.DataRup
     {
     }
 }

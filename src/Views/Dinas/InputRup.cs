@@ -98,7 +98,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
                 int.Parse(ComboPengadaan.SelectedValue.ToString()),
                 int.Parse(ComboPemilihan.SelectedValue.ToString()),
                 int.Parse(TextVolume.Text.Trim()),
-                float.Parse(TextPagu.Text),
+                double.Parse(TextPagu.Text),
                 TextUraian.Text.Trim(),
                 this);
 
