@@ -248,5 +248,52 @@ namespace id.go.torlator.sibaja.Controllers
                 }
             }
         }
+        /// <summary>The latest announcement, or an empty text when there is none or the read failed.</summary>
+        public async Task<string> GetPengumuman()
+        {
+            using (var conn = GetDbConnection())
+            using (var cmd = new MySqlCommand("SELECT isi FROM pengumuman ORDER BY pengumuman_id DESC LIMIT 1", conn))
+            {
+                try
+                {
+                    conn.Open();
+                    return (await cmd.ExecuteScalarAsync())?.ToString() ?? "";
+                }
+                catch (Exception ex)
+                {
+                    DebugHelper.ErrorLog("PENGUMUMAN", "LOAD DATA", "TemplateController", "GetPengumuman", ex);
+                    return "";
+                }
+            }
+        }
+        /// <summary>Adds a new announcement row; the latest row is the one shown.</summary>
+        public async Task<bool> SimpanPengumuman(string isi, Form form)
+        {
+            using (new WaitCursor(form, false))
+            using (var conn = GetDbConnection())
+            using (var cmd = new MySqlCommand("INSERT INTO pengumuman (isi, user_add) VALUES (@p_isi, @p_user_id)", conn))
+            {
+                try
+                {
+                    form.Enabled = false;
+                    conn.Open();
+                    cmd.Parameters.AddWithValue("@p_isi", isi);
+                    cmd.Parameters.AddWithValue("@p_user_id", Globals.UserId);
+                    await cmd.ExecuteNonQueryAsync();
+                    DebugHelper.EventLog("PENGUMUMAN", "SIMPAN", "SUCCESS", "[TAMBAH] Pengumuman baru");
+                    return true;
+                }
+                catch (Exception ex)
+                {
+                    DebugHelper.ErrorLog("PENGUMUMAN", "SIMPAN", "TemplateController", "SimpanPengumuman", ex);
+                    _notifHelper.MsgBoxError("Gagal simpan pengumuman.");
+                    return false;
+                }
+                finally
+                {
+                    form.Enabled = true;
+                }
+            }
+        }
     }
 }
