@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -17,21 +16,9 @@ namespace Sibaja.Tests
 {
     public class PenggunaTests
     {
-        /// <summary>
-        /// Puts the user32 stand-in beside the shadow copy of the program, where Mono looks for it
-        /// when an MDI child calls MainForm.RemoveChildBorder.
-        /// </summary>
-        internal static void CopyUser32()
-        {
-            var dir = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
-            if (!File.Exists(Path.Combine(dir, "libuser32.so")))
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libuser32.so"), Path.Combine(dir, "libuser32.so"));
-        }
-
         /// <summary>The admin's Data Pegawai screen, opened from MainForm's button, once its lists are loaded.</summary>
         private static async Task<DataPegawai> OpenDataPegawai()
         {
-            CopyUser32();
             var main = await Ui.LoginAs("admin");
             Ui.Find<ToolStripButton>(main, "SButtonAdminPegawai").PerformClick();
             var form = Ui.Open<DataPegawai>();

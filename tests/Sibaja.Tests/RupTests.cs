@@ -20,7 +20,6 @@ namespace Sibaja.Tests
         /// <summary>Logs in and opens the RUP list from MainForm, as the user's ribbon shows it.</summary>
         private static async Task<DataRup> OpenList(string user)
         {
-            PenggunaTests.CopyUser32();
             var main = await Ui.LoginAs(user);
             var admin = user == "admin";
             Ui.Find<RibbonControlAdv>(main, "RibbonMain").SelectedTab = Ui.Find<ToolStripTabItem>(main, admin ? "RtsAdmin" : "RtsDinas");
