@@ -60,9 +60,6 @@ namespace Sibaja.Tests
 
         private static async Task<DataUsulan> OpenDataUsulan(MainForm main)
         {
-            // xunit runs a shadow copy of the program; Mono looks for the user32 stand-in beside it.
-            var so = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "libuser32.so");
-            if (!File.Exists(so)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libuser32.so"), so);
             var list = new DataUsulan { MdiParent = main };
             list.Show();
             await Ui.Until(() => Ui.Find<GridGroupingControl>(list, "DataGGC").Visible);
