@@ -7,6 +7,7 @@ need=()
 command -v mono >/dev/null || need+=(mono-complete)
 command -v mysqld >/dev/null || need+=(mariadb-server)
 command -v Xvfb >/dev/null || need+=(xvfb xauth)
+[ -f /usr/share/fonts/truetype/dejavu/DejaVuSans.ttf ] || need+=(fonts-dejavu-core)
 if [ ${#need[@]} -gt 0 ]; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null

@@ -71,6 +71,8 @@ namespace id.go.torlator.sibaja.Views {
 
                     SButtonUsulan.Enabled = false;
                     SButtonDataUsulan.Enabled = false;
+                    // No application group: the one of a user logged in before must not stay.
+                    Globals.AppUserGrup = "0";
 
                 } else {
 

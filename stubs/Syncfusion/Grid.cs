@@ -1,7 +1,7 @@
 // Stand-in for Syncfusion's GridGroupingControl, built on a DataGridView: it shows its bound rows,
-// hides the columns removed from VisibleColumns, shows the drop-area caption, raises its selection,
-// current-cell and double-click events and gives the current record's values. Only the members the
-// program uses are here.
+// hides the columns removed from VisibleColumns and lists the rest, shows the drop-area caption,
+// raises its selection, current-cell and double-click events and gives the current record's values.
+// Only the members the program uses are here.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -79,7 +79,14 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
         public string DragColumnHeaderText { get => _label.Text; set => _label.Text = value; }
     }
 
-    public class VisibleColumnsCollection
+    public class GridVisibleColumnDescriptor
+    {
+        internal GridVisibleColumnDescriptor(string name) => Name = name;
+        public string Name { get; }
+    }
+
+    /// <summary>Enumerates the shown columns in display order, as Syncfusion's collection does.</summary>
+    public class VisibleColumnsCollection : IEnumerable<GridVisibleColumnDescriptor>
     {
         private readonly DataGridView _grid;
         internal readonly HashSet<string> Hidden = new HashSet<string>();
@@ -90,6 +97,17 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
             Hidden.Add(name);
             Apply();
         }
+
+        public IEnumerator<GridVisibleColumnDescriptor> GetEnumerator()
+        {
+            var columns = new List<DataGridViewColumn>();
+            foreach (DataGridViewColumn column in _grid.Columns)
+                if (!Hidden.Contains(column.DataPropertyName)) columns.Add(column);
+            columns.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
+            foreach (var column in columns) yield return new GridVisibleColumnDescriptor(column.DataPropertyName);
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
 
         internal void Apply()
         {

@@ -53,12 +53,15 @@ namespace id.go.torlator.sibaja.Views.Dinas
                 return;
             }
 
-            var progP = new ProsesPp
+            // Each group gets its own dialog; the PBJ user is recognised as MainForm does.
+            IProsesUsulan Buat<T>() where T : Form, IProsesUsulan, new() => new T
             {
                 IdDisposisi = _idData.Value,
                 IdUsulan = _idUsulan.Value,
                 IdPembuat = DataGridHelper.GetCellValue<int>(DataGGC, "pembuat_id"),
                 TanggalMasuk = DataGridHelper.GetCellValue<string>(DataGGC, "Tanggal Masuk"),
+                Pengirim = DataGridHelper.GetCellValue<string>(DataGGC, "Pengirim"),
+                NamaOpd = DataGridHelper.GetCellValue<string>(DataGGC, "OPD"),
                 Pembuat = DataGridHelper.GetCellValue<string>(DataGGC, "Pembuat"),
                 Jabatan = DataGridHelper.GetCellValue<string>(DataGGC, "Jabatan"),
                 Perihal = DataGridHelper.GetCellValue<string>(DataGGC, "Perihal Usulan"),
@@ -66,6 +69,8 @@ namespace id.go.torlator.sibaja.Views.Dinas
                 KetUsulan = DataGridHelper.GetCellValue<string>(DataGGC, "Ket. Usulan"),
                 KetDisposisi = DataGridHelper.GetCellValue<string>(DataGGC, "Pesan Disposisi"),
             };
+            var progP = Globals.UserGrup == "7" && Globals.UserOpdId == Globals.AppPbjId ? Buat<ProsesPbj>()
+                : Globals.AppUserGrup == "1" ? Buat<ProsesInsp>() : Globals.AppUserGrup == "3" ? Buat<ProsesPokja>() : Buat<ProsesPp>();
 
             // ShowDialog blocks until the dialog closes. The list is reloaded only when the dialog
             // reports a save.

@@ -14,7 +14,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
     /// Review dialog for one incoming proposal. The caller fills the properties, shows the form,
     /// then reads IsDataSaved.
     /// </summary>
-    public sealed class ProsesInsp : Form
+    public sealed class ProsesInsp : Form, IProsesUsulan
     {
         private IContainer components;
         private Label LabelH1;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace id.go.torlator.sibaja.Views.Dinas;
 
-public sealed partial class ProsesPp : Form
+public sealed partial class ProsesPp : Form, IProsesUsulan
 {
     private readonly UsulanController _controller = new();
     private readonly NotifHelper _notifHelper = new();
