@@ -43,6 +43,8 @@ namespace id.go.torlator.sibaja.Views
                     Globals.UserOpdSingkat = reader.IsDBNull(4) ? "" : reader.GetString(4);
                     Globals.UserOpdAdmin = reader.GetBoolean(5);
                     Globals.UserLoginTime = DateTime.Now;
+                    // No application group until MainForm reads it; one of an earlier login must not stay.
+                    Globals.AppUserGrup = "0";
                     return true;
                 }
             }
