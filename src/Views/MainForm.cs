@@ -178,6 +178,10 @@ namespace id.go.torlator.sibaja.Views {
         /// </summary>
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e) {
 
+            // The run raised by Application.Exit below has nothing left to do; under Mono nothing
+            // else stops it from calling Application.Exit again without end.
+            if (!_writeLog) return;
+
             if (_writeLog) {
                 var logoutTime = DateTime.Now;
 

@@ -48,6 +48,19 @@ namespace Sibaja.Tests
         }
 
         [Fact]
+        public void ClosingMainFormLogsOneLogoutAndClosesEveryForm()
+        {
+            Ui.Run(async () =>
+            {
+                var main = await Ui.LoginAs("dinkes");
+                var logouts = TestDb.Count("SELECT COUNT(*) FROM app_log WHERE user_id = 7 AND ket_event = 'LOGOUT'");
+                main.Close();
+                await Ui.Until(() => Application.OpenForms.Count == 0);
+                Assert.Equal(logouts + 1, TestDb.Count("SELECT COUNT(*) FROM app_log WHERE user_id = 7 AND ket_event = 'LOGOUT'"));
+            });
+        }
+
+        [Fact]
         public void ProcessButtonOpensBorderlessListOverThePanel()
         {
             Ui.Run(async () =>
