@@ -37,7 +37,12 @@ namespace Sibaja.Tests
                 timer.Tick += (s, e) => AnswerMessageBox();
                 timer.Start();
                 ready.Set();
-                while (true) Application.Run(new ApplicationContext());
+                while (true)
+                {
+                    // Application.Exit (MainForm's close) ends the loop and drops the context.
+                    SynchronizationContext.SetSynchronizationContext(_context);
+                    Application.Run(new ApplicationContext());
+                }
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
