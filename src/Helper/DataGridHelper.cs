@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.Util;
@@ -25,6 +26,34 @@ namespace id.go.torlator.sibaja.Helper
             dataGrid.TableDescriptor.AllowEdit = false;
             dataGrid.TableOptions.ListBoxSelectionMode = SelectionMode.One;
             dataGrid.AllowProportionalColumnSizing = fitColumns;
+        }
+
+        /// <summary>
+        /// Wildcard characters *, % and brackets are wrapped in brackets so they match literally. A
+        /// single quote is doubled so it cannot end the quoted filter string. For example, 50%
+        /// becomes 50[%] and O'Neil becomes O''Neil.
+        /// </summary>
+        public static string EscapeFilterValue(string value)
+        {
+            var sb = new StringBuilder();
+
+            foreach (var c in value)
+            {
+                if (c == '*' || c == '%' || c == '[' || c == ']')
+                {
+                    sb.Append('[').Append(c).Append(']');
+                }
+                else if (c == '\'')
+                {
+                    sb.Append("''");
+                }
+                else
+                {
+                    sb.Append(c);
+                }
+            }
+
+            return sb.ToString();
         }
 
         /// <summary>The named column of the current record, or default when there is none.</summary>

@@ -3,7 +3,6 @@ using id.go.torlator.sibaja.Helper;
 using Syncfusion.Grouping;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using System;
-using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -125,28 +124,8 @@ namespace id.go.torlator.sibaja.Views.Admin
                 return;
             }
 
-            var cari = EscapeFilterValue(TextCari.Texts.Trim());
+            var cari = DataGridHelper.EscapeFilterValue(TextCari.Texts.Trim());
             _controller.BindData.Filter = "[Kode] LIKE '%" + cari + "%' OR [Nama Dokumen] LIKE '%" + cari + "%' OR [Keterangan] LIKE '%" + cari + "%'";
-        }
-
-        /// <summary>As in DataProsesPp: *, % and brackets match literally, a single quote is doubled.</summary>
-        private static string EscapeFilterValue(string value)
-        {
-            var sb = new StringBuilder();
-
-            foreach (var c in value)
-            {
-                if (c == '*' || c == '%' || c == '[' || c == ']')
-                {
-                    sb.Append('[').Append(c).Append(']');
-                }
-                else
-                {
-                    sb.Append(c == '\'' ? "''" : c.ToString());
-                }
-            }
-
-            return sb.ToString();
         }
     }
 }

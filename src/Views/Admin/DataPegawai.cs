@@ -3,7 +3,6 @@ using id.go.torlator.sibaja.Helper;
 using Syncfusion.Grouping;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using System;
-using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -119,8 +118,7 @@ namespace id.go.torlator.sibaja.Views.Admin
                 return;
             }
 
-            // Wildcards are bracketed and quotes doubled, so the text matches literally.
-            var cari = Regex.Replace(TextCari.Texts.Trim(), @"[*%\[\]]", "[$0]").Replace("'", "''");
+            var cari = DataGridHelper.EscapeFilterValue(TextCari.Texts.Trim());
             _controller.BindData.Filter = $"[Nama] LIKE '%{cari}%' OR [Jabatan] LIKE '%{cari}%' OR [OPD] LIKE '%{cari}%' OR [Grup] LIKE '%{cari}%'";
         }
     }

@@ -1,11 +1,11 @@
 using id.go.torlator.sibaja.Controllers;
 using id.go.torlator.sibaja.Helper;
+using static id.go.torlator.sibaja.Helper.DataGridHelper;
 using id.go.torlator.sibaja.Helper.UI.RJControls;
 using Syncfusion.Grouping;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using System;
 using System.Diagnostics;
-using System.Text;
 using System.Windows.Forms;
 
 namespace id.go.torlator.sibaja.Views.Dinas
@@ -187,34 +187,6 @@ namespace id.go.torlator.sibaja.Views.Dinas
             _controller.BindData.Filter = "([Perihal Usulan]) LIKE '%" + EscapeFilterValue(TextCari.Texts.Trim()) + "%'" +
                 " OR [Pembuat] LIKE '%" + EscapeFilterValue(TextCari.Texts.Trim()) + "%'" +
                 " OR [Jabatan] LIKE '%" + EscapeFilterValue(TextCari.Texts.Trim()) + "%'";
-        }
-
-        /// <summary>
-        /// Wildcard characters *, % and brackets are wrapped in brackets so they match literally. A
-        /// single quote is doubled so it cannot end the quoted filter string. For example, 50%
-        /// becomes 50[%] and O'Neil becomes O''Neil.
-        /// </summary>
-        private static string EscapeFilterValue(string value)
-        {
-            var sb = new StringBuilder();
-
-            foreach (var c in value)
-            {
-                if (c == '*' || c == '%' || c == '[' || c == ']')
-                {
-                    sb.Append('[').Append(c).Append(']');
-                }
-                else if (c == '\'')
-                {
-                    sb.Append("''");
-                }
-                else
-                {
-                    sb.Append(c);
-                }
-            }
-
-            return sb.ToString();
         }
     }
 }

@@ -2,7 +2,6 @@ using id.go.torlator.sibaja.Controllers;
 using id.go.torlator.sibaja.Helper;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using System;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace id.go.torlator.sibaja.Views.Dinas
@@ -69,8 +68,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
                 return;
             }
 
-            // Quotes are doubled and wildcards bracketed, so the text is matched literally.
-            var cari = string.Concat(TextCari.Texts.Trim().Select(c => "*%[]".IndexOf(c) >= 0 ? "[" + c + "]" : c == '\'' ? "''" : c.ToString()));
+            var cari = DataGridHelper.EscapeFilterValue(TextCari.Texts.Trim());
             _controller.BindData.Filter = "[Perihal Usulan] LIKE '%" + cari + "%' OR [Tahap] LIKE '%" + cari + "%'" +
                                           " OR [Status] LIKE '%" + cari + "%'";
         }

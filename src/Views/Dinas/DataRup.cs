@@ -3,7 +3,6 @@ using id.go.torlator.sibaja.Helper;
 using Syncfusion.Grouping;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using System;
-using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -106,8 +105,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
                 return;
             }
 
-            // Wildcards are bracketed and quotes doubled, so the text matches literally.
-            var cari = Regex.Replace(TextCari.Texts.Trim(), @"[*%\[\]]", "[$0]").Replace("'", "''");
+            var cari = DataGridHelper.EscapeFilterValue(TextCari.Texts.Trim());
             _controller.BindData.Filter = $"[Kode RUP] LIKE '%{cari}%' OR [Nama Paket] LIKE '%{cari}%' OR [OPD] LIKE '%{cari}%'";
         }
     }

@@ -3,7 +3,6 @@ using id.go.torlator.sibaja.Helper;
 using Syncfusion.Grouping;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using System;
-using System.Text;
 using System.Windows.Forms;
 
 namespace id.go.torlator.sibaja.Views.Dinas
@@ -152,38 +151,11 @@ namespace id.go.torlator.sibaja.Views.Dinas
                 return;
             }
 
-            var cari = EscapeFilterValue(TextCari.Texts.Trim());
+            var cari = DataGridHelper.EscapeFilterValue(TextCari.Texts.Trim());
             _controller.BindData.Filter = "[Perihal] LIKE '%" + cari + "%'" +
                 " OR [Jenis Usulan] LIKE '%" + cari + "%'" +
                 " OR [Paket RUP] LIKE '%" + cari + "%'" +
                 " OR [Status] LIKE '%" + cari + "%'";
-        }
-
-        /// <summary>
-        /// Wildcards *, % and brackets are wrapped in brackets and a single quote is doubled, so the
-        /// text matches literally inside the quoted filter (as in DataProsesPp).
-        /// </summary>
-        private static string EscapeFilterValue(string value)
-        {
-            var sb = new StringBuilder();
-
-            foreach (var c in value)
-            {
-                if (c == '*' || c == '%' || c == '[' || c == ']')
-                {
-                    sb.Append('[').Append(c).Append(']');
-                }
-                else if (c == '\'')
-                {
-                    sb.Append("''");
-                }
-                else
-                {
-                    sb.Append(c);
-                }
-            }
-
-            return sb.ToString();
         }
     }
 }
