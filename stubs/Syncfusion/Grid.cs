@@ -187,7 +187,33 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
 
     public class GridGroupingControl : UserControl, ISupportInitialize
     {
-        private readonly DataGridView _grid = new DataGridView
+        /// <summary>
+        /// A DataGridView that, like Syncfusion's grid, holds no selected row once its data is bound
+        /// (first load, reload, filter): every binding clears the rows, and the selection of the
+        /// list's current row that follows is left out, so the first click on any row selects it.
+        /// </summary>
+        private sealed class BoundGridView : DataGridView
+        {
+            private bool _rowsBound;
+
+            public BoundGridView()
+            {
+                Rows.CollectionChanged += (s, e) => _rowsBound |= e.Action == CollectionChangeAction.Refresh;
+            }
+
+            protected override void SetSelectedRowCore(int rowIndex, bool selected)
+            {
+                if (selected && _rowsBound)
+                {
+                    _rowsBound = false;
+                    return;
+                }
+
+                base.SetSelectedRowCore(rowIndex, selected);
+            }
+        }
+
+        private readonly DataGridView _grid = new BoundGridView
         {
             Dock = DockStyle.Fill,
             ReadOnly = true,

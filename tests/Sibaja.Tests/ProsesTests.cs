@@ -132,6 +132,35 @@ namespace Sibaja.Tests
         }
 
         [Fact]
+        public void BarisYangTersorotSetelahMuatUlangBisaDiprosesDenganSekaliKlik()
+        {
+            Ui.Run(async () =>
+            {
+                var kode = Guid.NewGuid().ToString("N").Substring(0, 6);
+                var pertama = await BuatUsulan("SOROT " + kode + " A");
+                await BuatUsulan("SOROT " + kode + " B");
+                var list = await BukaProses("inspektorat", "1");
+                var grid = Ui.Find<GridGroupingControl>(list, "DataGGC");
+                var dgv = grid.Controls.OfType<DataGridView>().Single();
+                var baris = grid.Table.Records.ToList().FindIndex(r => Convert.ToInt32(r.GetValue("usulan_id")) == pertama);
+                var dialog = await BukaDialog<ProsesInsp>(list, pertama);
+                await Tekan(dialog, "ButtonProses", "LANJUT", list, pertama);
+
+                // A mouse click on the row now at that place, as the grid gets it.
+                baris = Math.Min(baris, dgv.Rows.Count - 1);
+                var sel = dgv.GetCellDisplayRectangle(dgv.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, baris, false);
+                var klik = new MouseEventArgs(MouseButtons.Left, 1, sel.X + sel.Width / 2, sel.Y + sel.Height / 2, 0);
+                foreach (var metode in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(DataGridView).GetMethod(metode, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dgv, new object[] { klik });
+                var perihal = (string)grid.Table.Records[baris].GetValue("Perihal Usulan");
+
+                SynchronizationContext.Current.Post(_ => Ui.Find<RjButton>(list, "ButtonTambah").PerformClick(), null);
+                await Ui.Until(() => Ui.Open<ProsesInsp>() is ProsesInsp baru && baru != dialog && baru.Visible);
+                Assert.Equal(perihal, Ui.Find<Label>(Ui.Open<ProsesInsp>(), "LabelPerihal").Text);
+            });
+        }
+
+        [Fact]
         public void PenolakanDiPpButuhPesanDanMengakhiriUsulan()
         {
             Ui.Run(async () =>
