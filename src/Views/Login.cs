@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using id.go.torlator.sibaja.Helper;
 using id.go.torlator.sibaja.Helper.Interfaces;
@@ -83,6 +84,10 @@ namespace id.go.torlator.sibaja.Views
             _isLoggedIn = true;
             Hide();
             new MainForm().Show();
+
+            // The first Login runs the application and stays; one that a switch of user opened is
+            // done with.
+            if (Application.OpenForms.OfType<Login>().First() != this) Close();
         }
 
         private void Login_FormClosed(object sender, FormClosedEventArgs e)

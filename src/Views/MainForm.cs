@@ -235,12 +235,12 @@ namespace id.go.torlator.sibaja.Views {
         }
 
         private void SButtonAdminTemplate_Click(object sender, EventArgs e) {
-            var form = new Admin.DataTemplate();
+            using var form = new Admin.DataTemplate();
             form.ShowDialog();
         }
 
         private void SButtonAdminInfo_Click(object sender, EventArgs e) {
-            var form = new Admin.InputPengumuman();
+            using var form = new Admin.InputPengumuman();
             form.ShowDialog();
         }
 
@@ -263,12 +263,12 @@ namespace id.go.torlator.sibaja.Views {
         }
 
         private void SButtonUsulan_Click(object sender, EventArgs e) {
-            var form = new Dinas.InputUsulan();
+            using var form = new Dinas.InputUsulan();
             form.ShowDialog();
         }
 
         private void SButtonDataTemplate_Click(object sender, EventArgs e) {
-            var form = new Dinas.DataTemplate();
+            using var form = new Dinas.DataTemplate();
             form.ShowDialog();
         }
 
@@ -291,7 +291,7 @@ namespace id.go.torlator.sibaja.Views {
         }
 
         private void SButtoOpdjRup_Click(object sender, EventArgs e) {
-            var form = new Dinas.InputRup();
+            using var form = new Dinas.InputRup();
             form.ShowDialog();
         }
 

@@ -68,7 +68,7 @@ namespace id.go.torlator.sibaja.Views.Admin
         /// <summary>Shows the input dialog and reloads the list only when it reports a save.</summary>
         private async Task ShowInput(InputDokumen input)
         {
-            input.ShowDialog();
+            using (input) input.ShowDialog();
 
             if (input.IsDataSaved)
             {

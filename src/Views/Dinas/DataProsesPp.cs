@@ -69,7 +69,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
                 KetUsulan = DataGridHelper.GetCellValue<string>(DataGGC, "Ket. Usulan"),
                 KetDisposisi = DataGridHelper.GetCellValue<string>(DataGGC, "Pesan Disposisi"),
             };
-            var progP = Globals.UserGrup == "7" && Globals.UserOpdId == Globals.AppPbjId ? Buat<ProsesPbj>()
+            using var progP = Globals.UserGrup == "7" && Globals.UserOpdId == Globals.AppPbjId ? Buat<ProsesPbj>()
                 : Globals.AppUserGrup == "1" ? Buat<ProsesInsp>() : Globals.AppUserGrup == "3" ? Buat<ProsesPokja>() : Buat<ProsesPp>();
 
             // ShowDialog blocks until the dialog closes. The list is reloaded only when the dialog

@@ -49,7 +49,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
 
         private async void ButtonTambah_Click(object sender, EventArgs e)
         {
-            var form = new InputRup();
+            using var form = new InputRup();
             form.ShowDialog();
 
             if (!form.IsDataSaved)

@@ -49,7 +49,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
 
         private void ButtonTambah_Click(object sender, EventArgs e)
         {
-            var form = new InputUsulan();
+            using var form = new InputUsulan();
             form.ShowDialog();
 
             if (!form.IsDataSaved)
@@ -89,13 +89,14 @@ namespace id.go.torlator.sibaja.Views.Dinas
                 return;
             }
 
-            new DataLampiran
+            using var lampiran = new DataLampiran
             {
                 IdUsulan = _idData.Value,
                 IdPembuat = DataGridHelper.GetCellValue<int>(DataGGC, "pembuat_id"),
                 JenisLampiran = jenisLampiran,
                 Perihal = DataGridHelper.GetCellValue<string>(DataGGC, "Perihal")
-            }.ShowDialog();
+            };
+            lampiran.ShowDialog();
         }
 
         private void ButtonLampiran_Click(object sender, EventArgs e)

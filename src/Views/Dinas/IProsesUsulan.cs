@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace id.go.torlator.sibaja.Views.Dinas
@@ -6,7 +7,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
     /// What the process list sets on each group's dialog (ProsesInsp, ProsesPp, ProsesPbj,
     /// ProsesPokja) before showing it, and reads back after.
     /// </summary>
-    interface IProsesUsulan
+    interface IProsesUsulan : IDisposable
     {
         int IdDisposisi { set; }
         int IdUsulan { set; }

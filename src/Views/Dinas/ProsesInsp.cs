@@ -100,7 +100,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
         {
             // Opens the same attachment dialog as PictureHasil_Click; only JenisLampiran differs
             // ("1" here, "2" there).
-            DataLampiran viewUsulan = new()
+            using DataLampiran viewUsulan = new()
             {
                 IdUsulan = IdUsulan,
                 IdPembuat = IdPembuat,
@@ -118,7 +118,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
 
         private void PictureHasil_Click(object sender, EventArgs e)
         {
-            DataLampiran viewUsulan = new()
+            using DataLampiran viewUsulan = new()
             {
                 IdUsulan = IdUsulan,
                 IdPembuat = IdPembuat,

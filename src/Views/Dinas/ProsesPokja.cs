@@ -48,12 +48,14 @@ namespace id.go.torlator.sibaja.Views.Dinas
 
         private void ButtonLampiran_Click(object sender, EventArgs e)
         {
-            new DataLampiran { IdUsulan = IdUsulan, IdPembuat = IdPembuat, JenisLampiran = "1", Perihal = Perihal }.ShowDialog(this);
+            using var lampiran = new DataLampiran { IdUsulan = IdUsulan, IdPembuat = IdPembuat, JenisLampiran = "1", Perihal = Perihal };
+            lampiran.ShowDialog(this);
         }
 
         private void ButtonHasil_Click(object sender, EventArgs e)
         {
-            new DataLampiran { IdUsulan = IdUsulan, IdPembuat = IdPembuat, JenisLampiran = "2", Perihal = Perihal }.ShowDialog(this);
+            using var lampiran = new DataLampiran { IdUsulan = IdUsulan, IdPembuat = IdPembuat, JenisLampiran = "2", Perihal = Perihal };
+            lampiran.ShowDialog(this);
         }
 
         private async void ButtonTolak_Click(object sender, EventArgs e)

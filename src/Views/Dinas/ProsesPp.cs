@@ -55,13 +55,14 @@ public sealed partial class ProsesPp : Form, IProsesUsulan
 
     private void PictureLampiran_Click(object sender, EventArgs e)
     {
-        new DataLampiran
+        using var lampiran = new DataLampiran
         {
             IdUsulan = IdUsulan,
             IdPembuat = IdPembuat,
             JenisLampiran = "1",
             Perihal = Perihal
-        }.ShowDialog(this);
+        };
+        lampiran.ShowDialog(this);
     }
 
     private void PictureChat_Click(object sender, EventArgs e)
@@ -71,13 +72,14 @@ public sealed partial class ProsesPp : Form, IProsesUsulan
 
     private void PictureHasil_Click(object sender, EventArgs e)
     {
-        new DataLampiran
+        using var lampiran = new DataLampiran
         {
             IdUsulan = IdUsulan,
             IdPembuat = IdPembuat,
             JenisLampiran = "2",
             Perihal = Perihal
-        }.ShowDialog(this);
+        };
+        lampiran.ShowDialog(this);
     }
 
     private async void ButtonTolak_Click(object sender, EventArgs e)
