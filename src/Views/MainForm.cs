@@ -207,6 +207,10 @@ namespace id.go.torlator.sibaja.Views {
 
             } else {
 
+                // Exit disposes this form while it is still closing; under Mono a screen left open
+                // would then be closed against the disposed MDI client, and the error shown for it
+                // keeps the program running.
+                CloseChildForms();
                 Application.Exit();
 
             }

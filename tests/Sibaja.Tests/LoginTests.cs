@@ -68,6 +68,33 @@ namespace Sibaja.Tests
         }
 
         [Fact]
+        public void ClosingMainFormWithAScreenOpenEndsTheProgram()
+        {
+            var logouts = TestDb.Count("SELECT COUNT(*) FROM app_log WHERE user_id = 1 AND ket_event = 'LOGOUT'");
+            Ui.Run(async () =>
+            {
+                var closing = CloseMainFormWithAScreenOpen();
+                // The program as it starts: Program.Main returns once the loop it runs has ended.
+                typeof(Login).Assembly.EntryPoint.Invoke(null, null);
+                await closing;
+            });
+            Assert.Equal(logouts + 1, TestDb.Count("SELECT COUNT(*) FROM app_log WHERE user_id = 1 AND ket_event = 'LOGOUT'"));
+        }
+
+        private static async Task CloseMainFormWithAScreenOpen()
+        {
+            await Ui.Until(() => Ui.Open<Login>()?.Visible == true);
+            var login = Ui.Open<Login>();
+            Ui.Find<RjTextBox>(login, "TextUser").Texts = "admin";
+            Ui.Find<RjTextBox>(login, "TextPassword").Texts = "sibaja123";
+            Ui.Find<RjButton>(login, "ButtonLogin").PerformClick();
+            var main = Ui.Open<MainForm>();
+            Ui.Find<ToolStripButton>(main, "SButtonAdminPegawai").PerformClick();
+            Assert.Single(main.MdiChildren.OfType<DataPegawai>());
+            main.Close();
+        }
+
+        [Fact]
         public void ProcessButtonOpensBorderlessListOverThePanel()
         {
             Ui.Run(async () =>
