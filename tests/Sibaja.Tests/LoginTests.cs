@@ -84,11 +84,7 @@ namespace Sibaja.Tests
         private static async Task CloseMainFormWithAScreenOpen()
         {
             await Ui.Until(() => Ui.Open<Login>()?.Visible == true);
-            var login = Ui.Open<Login>();
-            Ui.Find<RjTextBox>(login, "TextUser").Texts = "admin";
-            Ui.Find<RjTextBox>(login, "TextPassword").Texts = "sibaja123";
-            Ui.Find<RjButton>(login, "ButtonLogin").PerformClick();
-            var main = Ui.Open<MainForm>();
+            var main = await Ui.LoginAs("admin", login: Ui.Open<Login>());
             Ui.Find<ToolStripButton>(main, "SButtonAdminPegawai").PerformClick();
             Assert.Single(main.MdiChildren.OfType<DataPegawai>());
             main.Close();

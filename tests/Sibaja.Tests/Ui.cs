@@ -81,10 +81,12 @@ namespace Sibaja.Tests
             }
         }
 
-        /// <summary>Logs in through the Login form, as a user would, and gives the MainForm shown.</summary>
-        public static async Task<MainForm> LoginAs(string userName, string password = "sibaja123")
+        /// <summary>
+        /// Logs in through a new Login form (or the one given), as a user would, and gives the MainForm shown.
+        /// </summary>
+        public static async Task<MainForm> LoginAs(string userName, string password = "sibaja123", Login login = null)
         {
-            var login = new Login();
+            login = login ?? new Login();
             login.Show();
             Find<RjTextBox>(login, "TextUser").Texts = userName;
             Find<RjTextBox>(login, "TextPassword").Texts = password;
