@@ -199,11 +199,8 @@ namespace id.go.torlator.sibaja.Controllers
                         jenis = reader.GetString(0);
                         metode = reader.GetString(1);
                         // The reader's typed getters must match the procedure's column types.
-                        // Volume is read as 16-bit, so values above 32767 do not fit. Pagu is read
-                        // as 32-bit and widened to long, for example 1500000000 becomes
-                        // 1500000000L.
-                        volume = reader.GetInt16(2);
-                        pagu = reader.GetInt32(3);
+                        volume = reader.GetInt32(2);
+                        pagu = reader.GetInt64(3);
                     }
 
                     return;

@@ -489,16 +489,16 @@ namespace id.go.torlator.sibaja.Controllers
 
                             // The procedure returns 0 when it saved nothing. Any other value is
                             // the new proposal id, which the attachment uploads need.
-                            if (reader.GetInt16(0) == 0)
+                            if (reader.GetInt32(0) == 0)
                             {
                                 throw new Exception("Gagal simpan data usulan.");
                             }
 
-                            var idUsulan = reader.GetInt16(0);
+                            var idUsulan = reader.GetInt32(0);
 
                             // Column 1 is read as a string for the console only and is not used
                             // after this.
-                            Console.WriteLine($@"ID USULAN: {reader.GetInt16(0)}; FCM: {reader.GetString(1)}");
+                            Console.WriteLine($@"ID USULAN: {reader.GetInt32(0)}; FCM: {reader.GetString(1)}");
 
 
                             //upload lampiran

@@ -151,7 +151,7 @@ namespace id.go.torlator.sibaja.Views {
         /// set without Invoke, and a new minute shows within about one second, e.g. "09:05".
         /// </summary>
         private async Task DoTanggalJam() {
-            while (true) {
+            while (!IsDisposed) {
                 var now = DateTime.Now;
 
                 labelJam.Text = now.ToString("HH") + ":" + now.ToString("mm");
@@ -168,7 +168,7 @@ namespace id.go.torlator.sibaja.Views {
             LabelNamaUser.Text = Globals.UserNamaLengkap.ToUpper();
             SetPermission();
 
-            // Discarded on purpose: the clock loop never completes.
+            // Discarded on purpose: the clock loop completes only once the form is disposed.
             _ = DoTanggalJam();
         }
 

@@ -123,12 +123,12 @@ namespace Sibaja.Tests
             var name = "PAKET INFO " + _tag;
             try
             {
-                TestDb.Scalar("CALL sp_save_rup(2, '3003', @p0, 0, 32000, 'X', 3, 5, 2000000000)", name);
+                TestDb.Scalar("CALL sp_save_rup(2, '3003', @p0, 0, 40000, 'X', 3, 5, 3000000000)", name);
                 var id = Convert.ToInt32(TestDb.Scalar("SELECT rup_id FROM rup WHERE nama_paket = @p0", name));
                 var controller = new TagihanController();
 
                 controller.GetInfoRup(id, out var jenis, out var metode, out var volume, out var pagu);
-                Assert.Equal(("JASA KONSULTANSI", "SELEKSI", 32000, 2000000000L), (jenis, metode, volume, pagu));
+                Assert.Equal(("JASA KONSULTANSI", "SELEKSI", 40000, 3000000000L), (jenis, metode, volume, pagu));
 
                 controller.GetInfoRup(-1, out jenis, out metode, out volume, out pagu);
                 Assert.Equal(("-", "-", 0, 0L), (jenis, metode, volume, pagu));

@@ -76,6 +76,8 @@ namespace Sibaja.Tests
         public void ProposalWithTwoAttachmentsIsListedNewWithBothFiles()
         {
             var perihal = Unik("USULAN");
+            // A proposal id beyond 16 bits, as a long-running database reaches.
+            TestDb.Scalar("ALTER TABLE usulan AUTO_INCREMENT = 40000");
             Ui.Run(async () =>
             {
                 var main = await Ui.LoginAs("opd");

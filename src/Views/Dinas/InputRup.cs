@@ -102,9 +102,9 @@ namespace id.go.torlator.sibaja.Views.Dinas
                 TextUraian.Text.Trim(),
                 this);
 
-            // The caller reads this after the dialog closes. Each click overwrites it, so it
-            // reflects only the last save attempt.
-            IsDataSaved = hasil;
+            // The caller reads this after the dialog closes. It stays true once any package of
+            // this dialog was saved, even if a later attempt fails.
+            IsDataSaved |= hasil;
 
             if (!hasil)
                 return;

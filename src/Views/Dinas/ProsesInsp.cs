@@ -133,7 +133,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
         {
             // Rejecting needs a note. The text box upper-cases input and caps it at 3500
             // characters.
-            if (TextPesan.Text.Length == 0){
+            if (TextPesan.Text.Trim().Length == 0){
                 _notifHelper.MsgBoxWarning("Masukan pesan atau alasan pembatalan usulan.", "");
                 TextPesan.Focus();
                 return;

@@ -85,7 +85,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
 
         private async void ButtonTolak_Click(object sender, EventArgs e)
         {
-            if (TextPesan.Text.Length == 0)
+            if (TextPesan.Text.Trim().Length == 0)
             {
                 _notifHelper.MsgBoxWarning("Masukan pesan atau alasan pembatalan usulan.");
                 TextPesan.Focus();

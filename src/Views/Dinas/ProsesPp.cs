@@ -86,7 +86,7 @@ public sealed partial class ProsesPp : Form, IProsesUsulan
     {
         // Rejecting needs a non-empty note; the text is sent as typed, untrimmed and already
         // upper-cased by the text box.
-        if (TextPesan.Text.Length == 0)
+        if (TextPesan.Text.Trim().Length == 0)
         {
             _notifHelper.MsgBoxWarning("Masukan pesan atau alasan pembatalan usulan.");
             TextPesan.Focus();
