@@ -84,8 +84,8 @@ public sealed partial class ProsesPp : Form, IProsesUsulan
 
     private async void ButtonTolak_Click(object sender, EventArgs e)
     {
-        // Rejecting needs a non-empty note; the text is sent as typed, untrimmed and already
-        // upper-cased by the text box.
+        // Rejecting needs a note that is not only spaces; the text is sent as typed, untrimmed
+        // and already upper-cased by the text box.
         if (TextPesan.Text.Trim().Length == 0)
         {
             _notifHelper.MsgBoxWarning("Masukan pesan atau alasan pembatalan usulan.");
