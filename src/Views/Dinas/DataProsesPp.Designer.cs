@@ -264,9 +264,9 @@ namespace id.go.torlator.sibaja.Views.Dinas
             FormBorderStyle = FormBorderStyle.None;
             Name = "DataProsesPp";
             Text = "Data Proses Pejabat Pengadaan";
-            FormClosed += DataPegawaiAdmin_FormClosed;
-            Load += DataPegawaiAdmin_Load;
-            Shown += DataPegawaiAdmin_Shown;
+            FormClosed += DataProsesPp_FormClosed;
+            Load += DataProsesPp_Load;
+            Shown += DataProsesPp_Shown;
             ((ISupportInitialize)gradientPanel1).EndInit();
             gradientPanel1.ResumeLayout(false);
             ((ISupportInitialize)DataGGC).EndInit();

@@ -29,19 +29,19 @@ namespace id.go.torlator.sibaja.Views.Dinas
             _controller.GetDataProses(DataGGC, this);
         }
 
-        private void DataPegawaiAdmin_Load(object sender, EventArgs e)
+        private void DataProsesPp_Load(object sender, EventArgs e)
         {
             Dock = DockStyle.Fill;
             InitData();
         }
 
-        private void DataPegawaiAdmin_Shown(object sender, EventArgs e)
+        private void DataProsesPp_Shown(object sender, EventArgs e)
         {
             ((MainForm)MdiParent).ShowPanel = false;
             ((MainForm)MdiParent).RemoveChildBorder();
         }
 
-        private void DataPegawaiAdmin_FormClosed(object sender, FormClosedEventArgs e)
+        private void DataProsesPp_FormClosed(object sender, FormClosedEventArgs e)
         {
             ((MainForm)MdiParent).ShowPanel = true;
         }

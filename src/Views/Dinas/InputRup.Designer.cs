@@ -324,7 +324,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
             Name = "InputRup";
             StartPosition = FormStartPosition.CenterParent;
             Text = "Tambah RUP";
-            Load += InputKecamatan_Load;
+            Load += InputRup_Load;
             ((System.ComponentModel.ISupportInitialize)TextPaket).EndInit();
             ((System.ComponentModel.ISupportInitialize)TextVolume).EndInit();
             ((System.ComponentModel.ISupportInitialize)TextPagu).EndInit();

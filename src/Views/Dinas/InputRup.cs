@@ -78,7 +78,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
             await _dbHelper.FillCombo(ComboPemilihan, "5", "0", this);
         }
 
-        private async void InputKecamatan_Load(object sender, EventArgs e)
+        private async void InputRup_Load(object sender, EventArgs e)
         {
             await InitData();
         }

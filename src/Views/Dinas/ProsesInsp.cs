@@ -91,7 +91,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
             LabelPerihal.Text = Perihal;
         }
 
-        private void InputKecamatan_Load(object sender, EventArgs e)
+        private void ProsesInsp_Load(object sender, EventArgs e)
         {
             InitData();
         }
@@ -611,7 +611,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
             Name = "ProsesInsp";
             StartPosition = FormStartPosition.CenterParent;
             Text = "Proses Usulan";
-            Load += new EventHandler(InputKecamatan_Load);
+            Load += new EventHandler(ProsesInsp_Load);
             ((ISupportInitialize)gradientPanel1).EndInit();
             gradientPanel1.ResumeLayout(false);
             gradientPanel1.PerformLayout();

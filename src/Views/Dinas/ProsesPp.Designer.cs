@@ -560,7 +560,7 @@ public sealed partial class ProsesPp : Form
             Name = "ProsesPp";
             StartPosition = FormStartPosition.CenterParent;
             Text = "Proses Usulan";
-            Load += new EventHandler(InputKecamatan_Load);
+            Load += new EventHandler(ProsesPp_Load);
             ((System.ComponentModel.ISupportInitialize)gradientPanel1).EndInit();
             gradientPanel1.ResumeLayout(false);
             gradientPanel1.PerformLayout();

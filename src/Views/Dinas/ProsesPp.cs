@@ -48,7 +48,7 @@ public sealed partial class ProsesPp : Form, IProsesUsulan
     }
 
 
-    private void InputKecamatan_Load(object sender, EventArgs e)
+    private void ProsesPp_Load(object sender, EventArgs e)
     {
         InitData();
     }
