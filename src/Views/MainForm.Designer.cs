@@ -35,7 +35,7 @@ namespace id.go.torlator.sibaja.Views {
             this.SButtonInspProses = new System.Windows.Forms.ToolStripButton();
             this.SButtonRiwayatProsesInsp = new System.Windows.Forms.ToolStripButton();
             this.toolStripEx1 = new Syncfusion.Windows.Forms.Tools.ToolStripEx();
-            this.SButtoOpdjRup = new System.Windows.Forms.ToolStripButton();
+            this.SButtonOpdRup = new System.Windows.Forms.ToolStripButton();
             this.SButtonOpdRupList = new System.Windows.Forms.ToolStripButton();
             this.toolStripTabItem2 = new Syncfusion.Windows.Forms.Tools.ToolStripTabItem();
             this.toolStripEx2 = new Syncfusion.Windows.Forms.Tools.ToolStripEx();
@@ -370,7 +370,7 @@ namespace id.go.torlator.sibaja.Views {
             this.toolStripEx1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.toolStripEx1.Image = null;
             this.toolStripEx1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.SButtoOpdjRup,
+            this.SButtonOpdRup,
             this.SButtonOpdRupList});
             this.toolStripEx1.Location = new System.Drawing.Point(403, 1);
             this.toolStripEx1.Name = "toolStripEx1";
@@ -380,17 +380,17 @@ namespace id.go.torlator.sibaja.Views {
             this.toolStripEx1.TabIndex = 6;
             this.toolStripEx1.Text = "R.U.P";
             // 
-            // SButtoOpdjRup
+            // SButtonOpdRup
             // 
-            this.SButtoOpdjRup.Image = ((System.Drawing.Image)(resources.GetObject("SButtoOpdjRup.Image")));
-            this.SButtoOpdjRup.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.SButtoOpdjRup.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.SButtoOpdjRup.Name = "SButtoOpdjRup";
-            this.SButtoOpdjRup.Size = new System.Drawing.Size(59, 100);
-            this.SButtoOpdjRup.Text = "Tambah \r\nData RUP";
-            this.SButtoOpdjRup.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.SButtoOpdjRup.ToolTipText = "Pengajuan Masuk";
-            this.SButtoOpdjRup.Click += new System.EventHandler(this.SButtoOpdjRup_Click);
+            this.SButtonOpdRup.Image = ((System.Drawing.Image)(resources.GetObject("SButtonOpdRup.Image")));
+            this.SButtonOpdRup.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.SButtonOpdRup.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.SButtonOpdRup.Name = "SButtonOpdRup";
+            this.SButtonOpdRup.Size = new System.Drawing.Size(59, 100);
+            this.SButtonOpdRup.Text = "Tambah \r\nData RUP";
+            this.SButtonOpdRup.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.SButtonOpdRup.ToolTipText = "Pengajuan Masuk";
+            this.SButtonOpdRup.Click += new System.EventHandler(this.SButtonOpdRup_Click);
             // 
             // SButtonOpdRupList
             // 
@@ -729,7 +729,7 @@ namespace id.go.torlator.sibaja.Views {
         private System.Windows.Forms.ToolStripButton SButtonInspProses;
         private System.Windows.Forms.ToolStripButton SButtonRiwayatProsesInsp;
         private Syncfusion.Windows.Forms.Tools.ToolStripEx toolStripEx1;
-        private System.Windows.Forms.ToolStripButton SButtoOpdjRup;
+        private System.Windows.Forms.ToolStripButton SButtonOpdRup;
         private System.Windows.Forms.ToolStripButton SButtonOpdRupList;
         private System.Windows.Forms.ToolStripButton SButtonAdminRup;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;

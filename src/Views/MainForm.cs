@@ -135,9 +135,9 @@ namespace id.go.torlator.sibaja.Views {
             foreach (Control child in Controls) {
                 if (child is MdiClient client) {
                     var hWnd = client.Handle;
-                    var exStyle = GetWindowLong(hWnd, -20);
-                    exStyle &= ~0x00000200;
-                    SetWindowLong(hWnd, -20, exStyle);
+                    var exStyle = GetWindowLong(hWnd, GWL_EXSTYLE);
+                    exStyle &= ~WS_EX_CLIENTEDGE;
+                    SetWindowLong(hWnd, GWL_EXSTYLE, exStyle);
                     SetWindowPos(hWnd, IntPtr.Zero, 0, 0, 0, 0,
                         SWP_NOACTIVATE | SWP_NOSIZE | SWP_NOMOVE | SWP_NOOWNERZORDER | SWP_NOZORDER | SWP_FRAMECHANGED);
                     // A form has only one MdiClient, so the search stops at the first one.
@@ -185,8 +185,8 @@ namespace id.go.torlator.sibaja.Views {
             if (_writeLog) {
                 var logoutTime = DateTime.Now;
 
-                var ah = new AppHelper();
-                var duration = ah.TimeDuration(Globals.UserLoginTime, logoutTime);
+                var appHelper = new AppHelper();
+                var duration = appHelper.TimeDuration(Globals.UserLoginTime, logoutTime);
 
                 DebugHelper.EventLog("AUTH", "LOGOUT", "SUCCESS",
                     $"[LOGOUT] ID: #{Globals.UserId}; " +
@@ -294,7 +294,7 @@ namespace id.go.torlator.sibaja.Views {
             form.Show();
         }
 
-        private void SButtoOpdjRup_Click(object sender, EventArgs e) {
+        private void SButtonOpdRup_Click(object sender, EventArgs e) {
             using var form = new Dinas.InputRup();
             form.ShowDialog();
         }
