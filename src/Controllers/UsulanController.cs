@@ -402,10 +402,10 @@ namespace id.go.torlator.sibaja.Controllers
                 // dok_id identifies one attachment type. The check below keeps it unique, which
                 // SingleOrDefault relies on. If duplicates existed it would throw, and the catch
                 // would report the add as failed.
-                var x = DtLampiran.AsEnumerable()
+                var existing = DtLampiran.AsEnumerable()
                     .SingleOrDefault(o => o.Field<int>("dok_id") == idDok);
 
-                if (x != null)
+                if (existing != null)
                 {
                     _notifHelper.MsgBoxWarning("Lampiran Dokumen '" + namaDokumen + "' sudah ada.");
                     return false;
@@ -621,11 +621,11 @@ namespace id.go.torlator.sibaja.Controllers
 
                 // User group "3" gets the working-group list procedure. Every other group gets the
                 // general one.
-                var queryX = Globals.AppUserGrup == "3" ? "sp_list_proses_pokja" : "sp_list_proses";
+                var procedureName = Globals.AppUserGrup == "3" ? "sp_list_proses_pokja" : "sp_list_proses";
 
                 using (var conn = GetDbConnection())
                 {
-                    var cmd = new MySqlCommand(queryX, conn)
+                    var cmd = new MySqlCommand(procedureName, conn)
                     {
                         CommandType = CommandType.StoredProcedure
                     };
@@ -1043,11 +1043,11 @@ namespace id.go.torlator.sibaja.Controllers
                 DataTable dt = new DataTable();
                 // Only user group "0" uses the general history procedure. All other groups get the
                 // working-group variant.
-                var queryX = Globals.AppUserGrup == "0" ? "sp_riwayat_proses" : "sp_riwayat_proses_pokja";
+                var procedureName = Globals.AppUserGrup == "0" ? "sp_riwayat_proses" : "sp_riwayat_proses_pokja";
 
                 using (var conn = GetDbConnection())
                 {
-                    var cmd = new MySqlCommand(queryX, conn)
+                    var cmd = new MySqlCommand(procedureName, conn)
                     {
                         CommandType = CommandType.StoredProcedure
                     };

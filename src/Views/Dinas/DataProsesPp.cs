@@ -69,14 +69,14 @@ namespace id.go.torlator.sibaja.Views.Dinas
                 KetUsulan = DataGridHelper.GetCellValue<string>(DataGGC, "Ket. Usulan"),
                 KetDisposisi = DataGridHelper.GetCellValue<string>(DataGGC, "Pesan Disposisi"),
             };
-            using var progP = Globals.UserGrup == "7" && Globals.UserOpdId == Globals.AppPbjId ? Buat<ProsesPbj>()
+            using var dialog = Globals.UserGrup == "7" && Globals.UserOpdId == Globals.AppPbjId ? Buat<ProsesPbj>()
                 : Globals.AppUserGrup == "1" ? Buat<ProsesInsp>() : Globals.AppUserGrup == "3" ? Buat<ProsesPokja>() : Buat<ProsesPp>();
 
             // ShowDialog blocks until the dialog closes. The list is reloaded only when the dialog
             // reports a save.
-            progP.ShowDialog();
+            dialog.ShowDialog();
 
-            if (!progP.IsDataSaved)
+            if (!dialog.IsDataSaved)
             {
                 return;
             }
@@ -130,14 +130,14 @@ namespace id.go.torlator.sibaja.Views.Dinas
                 return;
             }
 
-            var saveXlsLocation = DataGridHelper.ExportDataGridToPdf(DataGGC, Text);
+            var savePdfLocation = DataGridHelper.ExportDataGridToPdf(DataGGC, Text);
 
-            if (string.IsNullOrEmpty(saveXlsLocation))
+            if (string.IsNullOrEmpty(savePdfLocation))
             {
                 return;
             }
 
-            Process.Start(saveXlsLocation);
+            Process.Start(savePdfLocation);
         }
 
         private void DataGGC_TableControlCurrentCellActivating(object sender, GridTableControlCurrentCellActivatingEventArgs e)

@@ -100,7 +100,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
         {
             // Opens the same attachment dialog as PictureHasil_Click; only JenisLampiran differs
             // ("1" here, "2" there).
-            using DataLampiran viewUsulan = new()
+            using DataLampiran lampiran = new()
             {
                 IdUsulan = IdUsulan,
                 IdPembuat = IdPembuat,
@@ -108,7 +108,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
                 Perihal = Perihal
             };
 
-            viewUsulan.ShowDialog(this);
+            lampiran.ShowDialog(this);
         }
 
         private void PictureChat_Click(object sender, EventArgs e)
@@ -118,7 +118,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
 
         private void PictureHasil_Click(object sender, EventArgs e)
         {
-            using DataLampiran viewUsulan = new()
+            using DataLampiran lampiran = new()
             {
                 IdUsulan = IdUsulan,
                 IdPembuat = IdPembuat,
@@ -126,7 +126,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
                 Perihal = Perihal
             };
 
-            viewUsulan.ShowDialog(this);
+            lampiran.ShowDialog(this);
         }
 
         private async void ButtonTolak_Click(object sender, EventArgs e)
