@@ -150,10 +150,9 @@ namespace id.go.torlator.sibaja.Controllers
                 form.Enabled = false;
                 if (_notifHelper.MsgBoxQuestion($"Hapus data layanan '{namaDokumen}'?") == DialogResult.No)
                     return Task.FromResult(false);
-                bool result = _dbHelper.ExecuteSqlString(string.Format($"DELETE FROM msdokumen WHERE dok_id = {idDokumen}"));
                 // A false result is turned into an exception so it goes through the same error
                 // log. The caller gets false and no message box is shown.
-                if (!result) throw new Exception("ExecuteSqlString(query) ERROR");
+                if (!_dbHelper.ExecuteSqlString($"DELETE FROM msdokumen WHERE dok_id = {idDokumen}")) throw new Exception("ExecuteSqlString(query) ERROR");
                 DebugHelper.EventLog("DOKUMEN", "HAPUS", "SUCCESS", $"[HAPUS] ID: #{idDokumen}, Nama: '{namaDokumen}'");
                 return Task.FromResult(true);
             }

@@ -358,7 +358,7 @@ namespace id.go.torlator.sibaja.Controllers
                     {
                         conn.Open();
                         // The list is filtered on the server by the logged-in user id.
-                        cmd.Parameters.AddWithValue("@p_user_id", Helper.Globals.UserId);
+                        cmd.Parameters.AddWithValue("@p_user_id", Globals.UserId);
 
                         using (var reader = await cmd.ExecuteReaderAsync())
                         {
@@ -476,7 +476,7 @@ namespace id.go.torlator.sibaja.Controllers
                         form.Enabled = false;
 
                         await conn.OpenAsync();
-                        cmd.Parameters.AddWithValue("@p_user_id", Helper.Globals.UserId);
+                        cmd.Parameters.AddWithValue("@p_user_id", Globals.UserId);
                         cmd.Parameters.AddWithValue("@p_tanggal", tanggal);
                         cmd.Parameters.AddWithValue("@p_rup_id", rupId);
                         cmd.Parameters.AddWithValue("@p_jenis_usulan", jenisUsulan);
@@ -498,7 +498,7 @@ namespace id.go.torlator.sibaja.Controllers
 
                             // Column 1 is read as a string for the console only and is not used
                             // after this.
-                            Console.WriteLine($@"ID USULAN: {reader.GetInt32(0)}; FCM: {reader.GetString(1)}");
+                            Console.WriteLine($@"ID USULAN: {idUsulan}; FCM: {reader.GetString(1)}");
 
 
                             //upload lampiran
@@ -633,7 +633,7 @@ namespace id.go.torlator.sibaja.Controllers
                     try
                     {
                         conn.Open();
-                        cmd.Parameters.AddWithValue("@p_user_id", Helper.Globals.UserId);
+                        cmd.Parameters.AddWithValue("@p_user_id", Globals.UserId);
 
                         using (var reader = await cmd.ExecuteReaderAsync())
                         {
@@ -746,7 +746,7 @@ namespace id.go.torlator.sibaja.Controllers
                             var rsp = await _rest.UploadHasilProses(
                                 idUsulan,
                                 destId,
-                                (int)Helper.Globals.UserId,
+                                (int)Globals.UserId,
                                 destFile
                             );
 
@@ -881,7 +881,7 @@ namespace id.go.torlator.sibaja.Controllers
                         cmd.Parameters.AddWithValue("@p_usulan_id", idUsulan);
                         // The current user is sent with the request, so the procedure can tie the
                         // action to the group member who performed it.
-                        cmd.Parameters.AddWithValue("@p_user_id", Helper.Globals.UserId);
+                        cmd.Parameters.AddWithValue("@p_user_id", Globals.UserId);
                         cmd.Parameters.AddWithValue("@p_pesan", pesan);
 
                         await cmd.ExecuteNonQueryAsync();
@@ -925,7 +925,7 @@ namespace id.go.torlator.sibaja.Controllers
 
                         await conn.OpenAsync();
                         cmd.Parameters.AddWithValue("@p_usulan_id", idUsulan);
-                        cmd.Parameters.AddWithValue("@p_user_id", Helper.Globals.UserId);
+                        cmd.Parameters.AddWithValue("@p_user_id", Globals.UserId);
                         cmd.Parameters.AddWithValue("@p_pesan", pesan);
 
                         await cmd.ExecuteNonQueryAsync();
@@ -966,7 +966,7 @@ namespace id.go.torlator.sibaja.Controllers
                         // recorded as the one who added them.
                         cmd.Parameters.AddWithValue("@p_user_id", idUser);
                         cmd.Parameters.AddWithValue("@p_usulan_id", idUsulan);
-                        cmd.Parameters.AddWithValue("@p_user_add", Helper.Globals.UserId);
+                        cmd.Parameters.AddWithValue("@p_user_add", Globals.UserId);
 
                         await cmd.ExecuteNonQueryAsync();
 
@@ -1055,7 +1055,7 @@ namespace id.go.torlator.sibaja.Controllers
                     try
                     {
                         conn.Open();
-                        cmd.Parameters.AddWithValue("@p_user_id", Helper.Globals.UserId);
+                        cmd.Parameters.AddWithValue("@p_user_id", Globals.UserId);
 
                         using (var reader = await cmd.ExecuteReaderAsync())
                         {

@@ -51,10 +51,7 @@ namespace id.go.torlator.sibaja.Helper
             }
             using (MySqlConnection connDb = GetDbConnection())
             {
-                MySqlCommand selectCommand = new MySqlCommand(sql, connDb);
-                selectCommand.CommandType = System.Data.CommandType.Text;
-
-                using (MySqlCommand cmd = selectCommand)
+                using (MySqlCommand cmd = new MySqlCommand(sql, connDb) { CommandType = System.Data.CommandType.Text })
                 {
                     try
                     {

@@ -140,12 +140,11 @@ namespace id.go.torlator.sibaja.Views.Dinas
             }
 
             // The dialog is passed along so the controller can use it as the owner window.
-            bool result = await _controller.BatalProses(IdDisposisi, TextPesan.Text, Perihal, this);
             // IsDataSaved mirrors the last attempt. On failure the dialog stays open so the
             // officer can retry.
-            IsDataSaved = result;
+            IsDataSaved = await _controller.BatalProses(IdDisposisi, TextPesan.Text, Perihal, this);
 
-            if (!result){
+            if (!IsDataSaved){
                 return;
             }
 
@@ -154,20 +153,17 @@ namespace id.go.torlator.sibaja.Views.Dinas
 
         private async void ButtonProses_Click(object sender, EventArgs e)
         {
-            // Only a confirmation on sending, not on rejecting. Only an explicit No cancels; any
-            // other result continues.
-            DialogResult dr = _notifHelper.MsgBoxQuestion($"Proses usulan untuk '{Perihal}'?", "");
-
-            if (dr == DialogResult.No){
+            // Sending is confirmed here; a rejection is confirmed in BatalProses. Only an explicit
+            // No cancels; any other result continues.
+            if (_notifHelper.MsgBoxQuestion($"Proses usulan untuk '{Perihal}'?", "") == DialogResult.No){
                 return;
             }
 
             // Unlike rejecting, sending allows an empty note. The note is trimmed before it is
             // passed on.
-            bool result = await _controller.ProsesInsp(IdDisposisi, TextPesan.Text.Trim(), this);
-            IsDataSaved = result;
+            IsDataSaved = await _controller.ProsesInsp(IdDisposisi, TextPesan.Text.Trim(), this);
 
-            if (!result){
+            if (!IsDataSaved){
                 return;
             }
 

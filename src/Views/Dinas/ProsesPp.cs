@@ -93,11 +93,9 @@ public sealed partial class ProsesPp : Form, IProsesUsulan
             return;
         }
 
-        var state = await _controller.BatalProses(IdDisposisi, TextPesan.Text, Perihal, this);
-
         // On failure the form stays open with the note intact so the user can retry; callers read
         // IsDataSaved after the dialog closes.
-        IsDataSaved = state;
+        IsDataSaved = await _controller.BatalProses(IdDisposisi, TextPesan.Text, Perihal, this);
         if (!IsDataSaved) return;
         Close();
     }
@@ -110,10 +108,8 @@ public sealed partial class ProsesPp : Form, IProsesUsulan
             DialogResult.No) return;
 
         // Unlike rejecting, processing accepts an empty note.
-        var state =
+        IsDataSaved =
             await _controller.ProsesPp(IdDisposisi, IdUsulan, TextPesan.Text.Trim(), Perihal, this);
-
-        IsDataSaved = state;
         if (!IsDataSaved) return;
         Close();
     }
