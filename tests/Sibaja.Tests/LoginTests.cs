@@ -250,7 +250,7 @@ namespace Sibaja.Tests
             var grid = Ui.Find<GridGroupingControl>(list, "DataGGC");
             await Ui.Until(() => grid.Visible);
             grid.Table.Records.First(r => Equals(r.GetValue("Perihal Usulan"), perihal)).SetCurrent();
-            var proses = await Modal<ProsesInsp>(() => Ui.Find<RjButton>(list, "ButtonTambah").PerformClick());
+            var proses = await Modal<ProsesInsp>(() => Ui.Find<RjButton>(list, "ButtonProses").PerformClick());
             var lampiran = await Modal<DataLampiran>(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(Ui.Find<PictureBox>(proses, "PictureLampiran"), new object[] { EventArgs.Empty }));
             await Tutup(lampiran);

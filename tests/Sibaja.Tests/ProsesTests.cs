@@ -56,7 +56,7 @@ namespace Sibaja.Tests
         {
             var grid = Ui.Find<GridGroupingControl>(list, "DataGGC");
             grid.Table.Records.First(r => Convert.ToInt32(r.GetValue("usulan_id")) == idUsulan).SetCurrent();
-            SynchronizationContext.Current.Post(_ => Ui.Find<RjButton>(list, "ButtonTambah").PerformClick(), null);
+            SynchronizationContext.Current.Post(_ => Ui.Find<RjButton>(list, "ButtonProses").PerformClick(), null);
             await Ui.Until(() => Ui.Open<T>() != null);
             return Ui.Open<T>();
         }
@@ -154,7 +154,7 @@ namespace Sibaja.Tests
                     typeof(DataGridView).GetMethod(metode, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dgv, new object[] { klik });
                 var perihal = (string)grid.Table.Records[baris].GetValue("Perihal Usulan");
 
-                SynchronizationContext.Current.Post(_ => Ui.Find<RjButton>(list, "ButtonTambah").PerformClick(), null);
+                SynchronizationContext.Current.Post(_ => Ui.Find<RjButton>(list, "ButtonProses").PerformClick(), null);
                 await Ui.Until(() => Ui.Open<ProsesInsp>() is ProsesInsp baru && baru != dialog && baru.Visible);
                 Assert.Equal(perihal, Ui.Find<Label>(Ui.Open<ProsesInsp>(), "LabelPerihal").Text);
             });

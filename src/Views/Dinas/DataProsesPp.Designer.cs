@@ -23,7 +23,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
         private ContextMenuStrip cmsMenu;
         private ToolStripMenuItem TsmExportXls;
         private ToolStripMenuItem TsmExportPdf;
-        private RjButton ButtonTambah;
+        private RjButton ButtonProses;
 
         protected override void Dispose(bool disposing)
         {
@@ -48,7 +48,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
             ButtonClose = new RjButton();
             ButtonMenu = new RjButton();
             ButtonRefresh = new RjButton();
-            ButtonTambah = new RjButton();
+            ButtonProses = new RjButton();
             ((ISupportInitialize)gradientPanel1).BeginInit();
             gradientPanel1.SuspendLayout();
             ((ISupportInitialize)DataGGC).BeginInit();
@@ -227,35 +227,35 @@ namespace id.go.torlator.sibaja.Views.Dinas
             ButtonRefresh.UseVisualStyleBackColor = false;
             ButtonRefresh.Click += ButtonRefresh_Click;
             // 
-            // ButtonTambah
+            // ButtonProses
             // 
-            ButtonTambah.BackColor = Color.SeaGreen;
-            ButtonTambah.BackgroundColor = Color.SeaGreen;
-            ButtonTambah.BorderColor = Color.SeaGreen;
-            ButtonTambah.BorderRadius = 5;
-            ButtonTambah.BorderSize = 0;
-            ButtonTambah.FlatAppearance.BorderSize = 0;
-            ButtonTambah.FlatStyle = FlatStyle.Flat;
-            ButtonTambah.Font = new Font("Segoe UI Semibold", 9.75F, FontStyle.Bold, GraphicsUnit.Point);
-            ButtonTambah.ForeColor = Color.White;
-            ButtonTambah.Image = (Image)resources.GetObject("ButtonTambah.Image");
-            ButtonTambah.ImageAlign = ContentAlignment.MiddleLeft;
-            ButtonTambah.Location = new Point(12, 12);
-            ButtonTambah.Name = "ButtonTambah";
-            ButtonTambah.Size = new Size(92, 36);
-            ButtonTambah.TabIndex = 9;
-            ButtonTambah.Text = "PROSES";
-            ButtonTambah.TextAlign = ContentAlignment.MiddleRight;
-            ButtonTambah.TextColor = Color.White;
-            ButtonTambah.UseVisualStyleBackColor = false;
-            ButtonTambah.Click += ButtonTambah_Click;
+            ButtonProses.BackColor = Color.SeaGreen;
+            ButtonProses.BackgroundColor = Color.SeaGreen;
+            ButtonProses.BorderColor = Color.SeaGreen;
+            ButtonProses.BorderRadius = 5;
+            ButtonProses.BorderSize = 0;
+            ButtonProses.FlatAppearance.BorderSize = 0;
+            ButtonProses.FlatStyle = FlatStyle.Flat;
+            ButtonProses.Font = new Font("Segoe UI Semibold", 9.75F, FontStyle.Bold, GraphicsUnit.Point);
+            ButtonProses.ForeColor = Color.White;
+            ButtonProses.Image = (Image)resources.GetObject("ButtonProses.Image");
+            ButtonProses.ImageAlign = ContentAlignment.MiddleLeft;
+            ButtonProses.Location = new Point(12, 12);
+            ButtonProses.Name = "ButtonProses";
+            ButtonProses.Size = new Size(92, 36);
+            ButtonProses.TabIndex = 9;
+            ButtonProses.Text = "PROSES";
+            ButtonProses.TextAlign = ContentAlignment.MiddleRight;
+            ButtonProses.TextColor = Color.White;
+            ButtonProses.UseVisualStyleBackColor = false;
+            ButtonProses.Click += ButtonProses_Click;
             // 
             // DataProsesPp
             // 
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(900, 600);
-            Controls.Add(ButtonTambah);
+            Controls.Add(ButtonProses);
             Controls.Add(gradientPanel1);
             Controls.Add(TextCari);
             Controls.Add(ButtonClose);

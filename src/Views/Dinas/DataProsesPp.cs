@@ -46,7 +46,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
             ((MainForm)MdiParent).ShowPanel = true;
         }
 
-        private void ButtonTambah_Click(object sender, EventArgs e)
+        private void ButtonProses_Click(object sender, EventArgs e)
         {
             if (!_idData.HasValue)
             {
@@ -171,7 +171,7 @@ namespace id.go.torlator.sibaja.Views.Dinas
             {
                 // Double-click goes through the button's handler, so both paths share the same
                 // checks.
-                ButtonTambah.PerformClick();
+                ButtonProses.PerformClick();
             }
         }
 
