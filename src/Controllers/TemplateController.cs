@@ -152,7 +152,8 @@ namespace id.go.torlator.sibaja.Controllers
                     return Task.FromResult(false);
                 // A false result is turned into an exception so it goes through the same error
                 // log. The caller gets false and no message box is shown.
-                if (!_dbHelper.ExecuteSqlString($"DELETE FROM msdokumen WHERE dok_id = {idDokumen}")) throw new Exception("ExecuteSqlString(query) ERROR");
+                if (!_dbHelper.ExecuteSqlString($"DELETE FROM msdokumen WHERE dok_id = {idDokumen}"))
+                    throw new Exception("ExecuteSqlString(query) ERROR");
                 DebugHelper.EventLog("DOKUMEN", "HAPUS", "SUCCESS", $"[HAPUS] ID: #{idDokumen}, Nama: '{namaDokumen}'");
                 return Task.FromResult(true);
             }
